@@ -55,8 +55,8 @@ public class Host
 		Engine.Frame (keys, events);
 
 		var shown = wired.Where (o => o.activeSelf).Select (o => o.name)
-			.Concat (animator.parameters.Select (p => p.Key + "=" + Convert.ToString (p.Value, CultureInfo.InvariantCulture)))
-			.Concat (wired.Select (o => o.GetComponent<Slider> ()).Where (s => s != null).Select (s => s.gameObject.name + "=" + s.value.ToString (CultureInfo.InvariantCulture)))
+			.Concat (animator.parameters.Select (p => p.Key + "=" + p.Value))
+			.Concat (wired.Select (o => o.GetComponent<Slider> ()).Where (s => s != null).Select (s => s.gameObject.name + "=" + s.value))
 			.Concat (wired.Select (o => o.GetComponent<Text> ()).Where (t => t != null).Select (t => t.gameObject.name + "=\"" + t.text + "\""));
 		return "frame " + ++frame + ": " + string.Join (" ", shown.Append ("level " + Application.loadedLevel));
 	}

@@ -64,7 +64,7 @@ namespace UnityEngine
 			Engine.objects.Add (this);
 		}
 
-		public string name { get; set; }
+		public string name { get; }
 		public bool activeSelf { get; private set; }
 
 		public void SetActive (bool value) { activeSelf = value; }
