@@ -46,8 +46,8 @@ public class ChapterTwoSequencer : MonoBehaviour
 		
 		}   if (_E == 0) {
 			Player1.SetActive (false);
-			Pinki_Skin.SetActive (false);
-			Twali_Skin.SetActive (true);
+			Pinki_Skin.SetActive (true);
+			Twali_Skin.SetActive (false);
 			StepMarker1.SetActive (true);
 			StepMarker2.SetActive (false);
 			StepMarker3.SetActive (false);

@@ -131,6 +131,7 @@ public class PlayerV01 : MonoBehaviour {
 		} else {
 			// No key held: stop pose in the last facing.
 			SysAction = 0;
+			PlatfotmFly.SetActive (false);
 
 		}
 

@@ -46,7 +46,7 @@ public class JobTests
 	public void ChapterTwoStepsToItsFinalObject ()
 	{
 		var frames = Run ("ChapterTwoSequencer", Presses ("Return", 3));
-		Assert.Equal ("frame 1: Twali_Skin StepMarker1 DialogueTwo Camera2 PinkiLineOne TwaliLineOne level -1", frames[0]);
+		Assert.Equal ("frame 1: Pinki_Skin StepMarker1 DialogueTwo Camera2 PinkiLineOne TwaliLineOne level -1", frames[0]);
 		Assert.Equal ("frame 2: Pinki_Skin StepMarker2 DialogueTwo Camera2 PinkiLineOne TwaliLineOne level -1", frames[1]);
 		Assert.Equal ("frame 4: Twali_Skin StepMarker3 DialogueTwo Camera2 PinkiLineTwo TwaliLineOne level -1", frames[3]);
 		Assert.Equal ("frame 6: Twali_Skin StepMarker3 Camera3 TwaliLineTwo FinalObject level -1", frames[5]);
