@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Shows one dialogue as numbered steps held in _T. Each Enter press moves one step, and Update
+/// Shows one dialogue as numbered steps. Each Enter press moves one step, and Update
 /// reapplies that step's objects every frame.
 /// </summary>
 public class DialogueSequencer : MonoBehaviour
@@ -22,11 +22,11 @@ public class DialogueSequencer : MonoBehaviour
 	public GameObject TwaliLineOne;
 	public GameObject EndingObject;
 	public GameObject _Catscen;
-	private int _T;
+	private int step;
 
 	// Use this for initialization
 	void Start ()
-	{	_T = 0;
+	{	step = 0;
 		CANVAS.SetActive (true);
 		Player1.SetActive (false);
 		Camera1.SetActive (true);
@@ -49,9 +49,9 @@ public class DialogueSequencer : MonoBehaviour
 	{	if (Input.GetKeyDown(KeyCode.Return)) {
 			// GetKeyDown is true for a single frame per press, so one press advances exactly one
 			// step.
-			_T = _T + 1;
+			step = step + 1;
 		}
-		if (_T == 0) {
+		if (step == 0) {
 			Pinki_Skin.SetActive (true);
 			Twali_Skin.SetActive (false);
 			StepMarker1.SetActive (true);
@@ -65,7 +65,7 @@ public class DialogueSequencer : MonoBehaviour
 		}
 
 		// Line objects are not touched here, so the step-0 lines stay shown.
-		if (_T == 1) {
+		if (step == 1) {
 			Pinki_Skin.SetActive (true);
 			Twali_Skin.SetActive (false);
 			StepMarker1.SetActive (false);
@@ -75,7 +75,7 @@ public class DialogueSequencer : MonoBehaviour
 			StepMarker5.SetActive (false);
 		}
 
-		if (_T == 2) {
+		if (step == 2) {
 			Pinki_Skin.SetActive (false);
 			Twali_Skin.SetActive (true);
 			StepMarker1.SetActive (false);
@@ -85,7 +85,7 @@ public class DialogueSequencer : MonoBehaviour
 			StepMarker5.SetActive (false);
 		}
 
-		if (_T == 3) {
+		if (step == 3) {
 			Pinki_Skin.SetActive (true);
 			Twali_Skin.SetActive (false);
 			StepMarker1.SetActive (false);
@@ -96,7 +96,7 @@ public class DialogueSequencer : MonoBehaviour
 			PinkiLineOne.SetActive (false);
 			PinkiLineTwo.SetActive (true);
 		}
-		if (_T == 4) {
+		if (step == 4) {
 			Pinki_Skin.SetActive (false);
 			Twali_Skin.SetActive (true);
 			StepMarker1.SetActive (false);
@@ -109,7 +109,7 @@ public class DialogueSequencer : MonoBehaviour
 		}
 		// The final step gives control back by enabling the player and disabling the dialogue
 		// camera. Values above 5 match no branch, so this state simply remains.
-		if (_T == 5) {
+		if (step == 5) {
 			Player1.SetActive (true);
 			Camera1.SetActive (false);
 			DialogueOne.SetActive (false);
