@@ -2,10 +2,10 @@ using UnityEngine;
 
 
 /// <summary>
-/// Uses the same stepping scheme as the first dialogue, with _E counting Enter presses from 0.
+/// Uses the same stepping scheme as the first dialogue, with step counting Enter presses from 0.
 /// </summary>
 public class ChapterTwoSequencer : MonoBehaviour
-{	private int _E;
+{	private int step;
 	public GameObject Player1;
 	public GameObject Pinki_Skin;
 	public GameObject Twali_Skin;
@@ -42,9 +42,9 @@ public class ChapterTwoSequencer : MonoBehaviour
 	void Update ()
 	{	if (Input.GetKeyDown(KeyCode.Return)) {
 
-			_E = _E + 1;
+			step = step + 1;
 		
-		}   if (_E == 0) {
+		}   if (step == 0) {
 			Player1.SetActive (false);
 			Pinki_Skin.SetActive (true);
 			Twali_Skin.SetActive (false);
@@ -58,7 +58,7 @@ public class ChapterTwoSequencer : MonoBehaviour
 			TwaliLineTwo.SetActive (false);
 		}
 		// Line objects are not touched here, so the step-0 lines stay shown.
-		if (_E == 1) {
+		if (step == 1) {
 			Player1.SetActive (false);
 			Pinki_Skin.SetActive (true);
 			Twali_Skin.SetActive (false);
@@ -68,7 +68,7 @@ public class ChapterTwoSequencer : MonoBehaviour
 			StepMarker2.SetActive (true);
 			StepMarker3.SetActive (false);
 		}
-		if (_E == 2) {
+		if (step == 2) {
 			Player1.SetActive (false);
 			Pinki_Skin.SetActive (false);
 			Twali_Skin.SetActive (true);
@@ -80,7 +80,7 @@ public class ChapterTwoSequencer : MonoBehaviour
 			TwaliLineOne.SetActive (true);
 			TwaliLineTwo.SetActive (false);
 		}
-		if (_E == 3) {
+		if (step == 3) {
 			DialogueTwo.SetActive (false);
 			Camera2.SetActive (false);
 			Camera3.SetActive (true);
@@ -89,28 +89,28 @@ public class ChapterTwoSequencer : MonoBehaviour
 			TwaliLineTwo.SetActive (true);
 			FinalObject.SetActive (true);
 		}
-		// A press after step 3 makes _E 4, which is set back to 3 in the same frame. The step-3
-		// block then reruns next frame, so _E never settles above 3.
-		if (_E == 4) {
-			_E = 3;
+		// A press after step 3 makes step 4, which is set back to 3 in the same frame. The step-3
+		// block then reruns next frame, so step never settles above 3.
+		if (step == 4) {
+			step = 3;
 		}
-		if (_E == 5) {
-			_E = 3;
+		if (step == 5) {
+			step = 3;
 		}
-		if (_E == 6) {
-			_E = 3;
+		if (step == 6) {
+			step = 3;
 		}
-		if (_E == 7) {
-			_E = 3;
+		if (step == 7) {
+			step = 3;
 		}
-		if (_E == 8) {
-			_E = 3;
+		if (step == 8) {
+			step = 3;
 		}
-		if (_E == 9) {
-			_E = 3;
+		if (step == 9) {
+			step = 3;
 		}
-		if (_E == 10) {
-			_E = 3;
+		if (step == 10) {
+			step = 3;
 		}
 
 	}
