@@ -1,17 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows one pose object per frame, picked by SysAction (what the player does) and SysHot (facing);
+/// Shows one pose object per frame, picked by SysAction (what the player does) and SysFacing;
 /// A objects face left, B objects right.
 /// </summary>
 public class PlayerV01 : MonoBehaviour {
-	//  0=left;
-	//  1=right
 	public GameObject PlatfotmFly;
 	/// <summary>
 	/// Facing is kept after keys are released, so stop, jump and fly poses use the last direction.
 	/// </summary>
-	int SysHot;
+	//  0=left;
+	//  1=right
+	int SysFacing;
 	int SysAction;
 	//0=none
 	//1=go
@@ -35,7 +35,7 @@ public class PlayerV01 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		SysHot = 0;
+		SysFacing = 0;
 		SysAction = 0;
 	}
 	
@@ -48,40 +48,40 @@ public class PlayerV01 : MonoBehaviour {
 			// into running.
 			if (Input.GetKey (KeyCode.A) || ((Input.GetKey (KeyCode.A) && Input.GetKey (KeyCode.W)) || (Input.GetKey (KeyCode.A) && Input.GetKey (KeyCode.S)))) {
 				SysAction = 1;
-				SysHot = 0;
+				SysFacing = 0;
 				if (Input.GetKey (KeyCode.LeftShift)) {
 					SysAction = 4;
-					SysHot = 0;
+					SysFacing = 0;
 				}
 			}
 			// Checks run in order and later ones overwrite earlier ones, so D here beats A above.
 			if (Input.GetKey (KeyCode.D) || ((Input.GetKey (KeyCode.D) && Input.GetKey (KeyCode.W)) || (Input.GetKey (KeyCode.D) && Input.GetKey (KeyCode.S)))) {
 				SysAction = 1;
-				SysHot = 1;
+				SysFacing = 1;
 				if (Input.GetKey (KeyCode.LeftShift)) {
 					SysAction = 4;
-					SysHot = 1;
+					SysFacing = 1;
 				}
 			}
 			// With A and D both held, facing falls back to left.
 			if (Input.GetKey (KeyCode.A) && Input.GetKey (KeyCode.D)) {
 				SysAction = 1;
-				SysHot = 0;
+				SysFacing = 0;
 				if (Input.GetKey (KeyCode.LeftShift)) {
 					SysAction = 4;
-					SysHot = 0;
+					SysFacing = 0;
 				}
 			}
 			// W and S only walk or run, keeping the current facing; both facing branches set the
 			// same action.
 			if (Input.GetKey (KeyCode.W)) {
-				if (SysHot == 0) {
+				if (SysFacing == 0) {
 					SysAction = 1;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
 					}
 				}
-				if (SysHot == 1) {
+				if (SysFacing == 1) {
 					SysAction = 1;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
@@ -89,13 +89,13 @@ public class PlayerV01 : MonoBehaviour {
 				}
 			}
 			if (Input.GetKey (KeyCode.S)) {
-				if (SysHot == 0) {
+				if (SysFacing == 0) {
 					SysAction = 1;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
 					}
 				}
-				if (SysHot == 1) {
+				if (SysFacing == 1) {
 					SysAction = 1;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
@@ -105,13 +105,13 @@ public class PlayerV01 : MonoBehaviour {
 			// Space alone jumps, but Shift turns it into running, since the Shift check comes
 			// second.
 			if (Input.GetKey (KeyCode.Space)) {
-				if (SysHot == 0) {
+				if (SysFacing == 0) {
 					SysAction = 2;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
 					}
 				}
-				if (SysHot == 1) {
+				if (SysFacing == 1) {
 					SysAction = 2;
 					if (Input.GetKey (KeyCode.LeftShift)) {
 						SysAction = 4;
@@ -119,7 +119,7 @@ public class PlayerV01 : MonoBehaviour {
 				}
 			}
 			// && binds before ||, so this is Space paired with any of A, S, D or W. Fly overrides
-			// jump and run, Shift included; e.g. Space+D gives SysAction 3 with SysHot 1, showing
+			// jump and run, Shift included; e.g. Space+D gives SysAction 3 with SysFacing 1, showing
 			// flyObjectB.
 			if (Input.GetKey (KeyCode.Space) && Input.GetKey (KeyCode.A) || (Input.GetKey (KeyCode.Space) && Input.GetKey (KeyCode.S) || (Input.GetKey (KeyCode.Space) && Input.GetKey (KeyCode.D) || Input.GetKey (KeyCode.Space) && Input.GetKey (KeyCode.W)))) {
 				SysAction = 3;
@@ -138,7 +138,7 @@ public class PlayerV01 : MonoBehaviour {
 
 		// Each branch turns one object on and all others off, so exactly one pose is visible. A
 		// new pose object needs SetActive(false) in every branch.
-		if (SysAction == 0 && SysHot == 0) {
+		if (SysAction == 0 && SysFacing == 0) {
 			stopObjectA.SetActive (true);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -154,7 +154,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 0 && SysHot == 1) {
+		if (SysAction == 0 && SysFacing == 1) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (true);
 			goObjectA.SetActive (false);
@@ -170,7 +170,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 1 && SysHot == 0) {
+		if (SysAction == 1 && SysFacing == 0) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (true);
@@ -186,7 +186,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 1 && SysHot == 1) {
+		if (SysAction == 1 && SysFacing == 1) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -202,7 +202,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 2 && SysHot == 0) {
+		if (SysAction == 2 && SysFacing == 0) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -218,7 +218,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 2 && SysHot == 1) {
+		if (SysAction == 2 && SysFacing == 1) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -234,7 +234,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 3 && SysHot == 0) {
+		if (SysAction == 3 && SysFacing == 0) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -251,7 +251,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectB.SetActive (false);
 		}
 
-		if (SysAction == 3 && SysHot == 1) {
+		if (SysAction == 3 && SysFacing == 1) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -268,8 +268,8 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectB.SetActive (false);
 		}
 
-		// Run: e.g. A+Shift gives SysAction 4 with SysHot 0, showing runObjectA.
-		if (SysAction == 4 && SysHot == 0) {
+		// Run: e.g. A+Shift gives SysAction 4 with SysFacing 0, showing runObjectA.
+		if (SysAction == 4 && SysFacing == 0) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
@@ -285,7 +285,7 @@ public class PlayerV01 : MonoBehaviour {
 			runFlyObjectA.SetActive (false);
 			runFlyObjectB.SetActive (false);
 		}
-		if (SysAction == 4 && SysHot == 1) {
+		if (SysAction == 4 && SysFacing == 1) {
 			stopObjectA.SetActive (false);
 			stopObjectB.SetActive (false);
 			goObjectA.SetActive (false);
