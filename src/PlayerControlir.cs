@@ -11,10 +11,10 @@ public class PlayerControlir : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Axes run from -1 to 1; vertical drives B and horizontal drives NF.
-		float t = Input.GetAxis ("Horizontal");
-		float x = Input.GetAxis ("Vertical");
-		animator.SetFloat ("B", x);
-		animator.SetFloat ("NF", t);
+		float horizontal = Input.GetAxis ("Horizontal");
+		float vertical = Input.GetAxis ("Vertical");
+		animator.SetFloat ("B", vertical);
+		animator.SetFloat ("NF", horizontal);
 		if (Input.GetKeyDown (KeyCode.W)) {
 			if (SPA == 0) {
 			}
