@@ -9,8 +9,6 @@ public class PlayerControlirNotSPA : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		float t = Input.GetAxis ("Horizontal");
-		float x = Input.GetAxis ("Vertical");
 		// anyKey counts every key, so holding an unrelated key leaves NF at its last value rather
 		// than 0.
 		if (Input.anyKey)
